@@ -1,8 +1,5 @@
 // Stand-in for the host application's interop assemblies: only the members that the plug-in
 // calls, in the namespaces that it names.
-using System;
-using System.Collections.Generic;
-
 using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.SystemUI;
 
@@ -22,21 +19,11 @@ namespace ESRI.ArcGIS.esriSystem
     esriExtensionState State { get; set; }
   }
 
-  public enum esriExtensionState
-  {
-    esriESEnabled = 1,
-    esriESDisabled = 2
-  }
+  public enum esriExtensionState { esriESEnabled = 1, esriESDisabled = 2 }
 
-  public interface UID
-  {
-    string Value { get; set; }
-  }
+  public interface UID { string Value { get; set; } }
 
-  public class UIDClass : UID
-  {
-    public string Value { get; set; }
-  }
+  public class UIDClass : UID { public string Value { get; set; } }
 }
 
 namespace ESRI.ArcGIS.SystemUI
@@ -61,20 +48,11 @@ namespace ESRI.ArcGIS.SystemUI
     public bool Group { get; set; }
   }
 
-  public interface ICommandItem
-  {
-  }
+  public interface ICommandItem { }
 
-  public interface ICommandBar
-  {
-    void Dock(esriDockFlags flags, ICommandItem referenceBar);
-  }
+  public interface ICommandBar { void Dock(esriDockFlags flags, ICommandItem referenceBar); }
 
-  public enum esriDockFlags
-  {
-    esriDockShow = 1,
-    esriDockHide = 2
-  }
+  public enum esriDockFlags { esriDockShow = 1, esriDockHide = 2 }
 }
 
 namespace ESRI.ArcGIS.Framework
@@ -85,49 +63,26 @@ namespace ESRI.ArcGIS.Framework
     IExtension FindExtensionByCLSID(UID extensionCLSID);
   }
 
-  public interface IDocument
-  {
-    ICommandBars CommandBars { get; }
-  }
+  public interface IDocument { ICommandBars CommandBars { get; } }
 
-  public interface ICommandBars
-  {
-    ICommandItem Find(UID identifier, bool noRecurse, bool noCreate);
-  }
+  public interface ICommandBars { ICommandItem Find(UID identifier, bool noRecurse, bool noCreate); }
 }
 
 namespace ESRI.ArcGIS.Utility.CATIDs
 {
-  /// <summary>
-  /// A component category: the set of CLSIDs registered in it, which the host reads to know what
-  /// to create. T makes each category's set its own.
-  /// </summary>
+  /// <summary>A component category: the CLSIDs registered in it, a set for each T.</summary>
   public abstract class ComponentCategory<T>
   {
-    public static readonly HashSet<Guid> Classes = new HashSet<Guid>();
+    public static readonly HashSet<Guid> Classes = new();
 
-    public static void Register(string regKey)
-    {
-      Classes.Add(Clsid(regKey));
-    }
-
-    public static void Unregister(string regKey)
-    {
-      Classes.Remove(Clsid(regKey));
-    }
+    public static void Register(string regKey) { Classes.Add(Clsid(regKey)); }
+    public static void Unregister(string regKey) { Classes.Remove(Clsid(regKey)); }
 
     // The key ends in the class's CLSID, "{guid}".
-    static Guid Clsid(string regKey)
-    {
-      return new Guid(regKey.Substring(regKey.LastIndexOf('{')));
-    }
+    static Guid Clsid(string regKey) { return new Guid(regKey.Substring(regKey.LastIndexOf('{'))); }
   }
 
-  public sealed class MxExtension : ComponentCategory<MxExtension>
-  {
-  }
+  public sealed class MxExtension : ComponentCategory<MxExtension> { }
 
-  public sealed class MxCommandBars : ComponentCategory<MxCommandBars>
-  {
-  }
+  public sealed class MxCommandBars : ComponentCategory<MxCommandBars> { }
 }
