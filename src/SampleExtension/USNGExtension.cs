@@ -73,8 +73,7 @@ namespace SampleExtension
           UID id = new UIDClass();
           // This must match the Guid on UsngToolbar, or Find returns null and the Dock calls fail.
           id.Value = "{EADD8C4E-4B0E-4d51-A1FD-88788A036961}";
-          ICommandItem item = m_app.Document.CommandBars.Find(id, false, false);
-          m_cmdbar = (ICommandBar)item;
+          m_cmdbar = (ICommandBar)m_app.Document.CommandBars.Find(id, false, false);
         }
         if (value == esriExtensionState.esriESEnabled)
           m_cmdbar.Dock(esriDockFlags.esriDockShow, null);
